@@ -1,0 +1,221 @@
+// Stand-in for the policy administration server: keeps roles, tasks, operations, assignments and
+// permissions in memory and reads users, groups, domains, entity types and subscriptions from a
+// directory file.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.ServiceModel;
+using MinoTia.Security.Authorization.PolicyAdministrationPoint;
+
+namespace PolicyAdministrationStandIn {
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, IncludeExceptionDetailInFaults = true)]
+    public class PolicyAdministrationService : IAdministrativeFunctions {
+        private readonly string _directoryFile;
+        private readonly Dictionary<Guid, DefinitionBase> _definitions = new Dictionary<Guid, DefinitionBase>();
+        private readonly HashSet<Tuple<Guid, Guid>> _children = new HashSet<Tuple<Guid, Guid>>();
+        private readonly HashSet<Guid> _assignedRoles = new HashSet<Guid>();
+
+        public PolicyAdministrationService(string directoryFile) {
+            _directoryFile = directoryFile;
+        }
+
+        // Definitions
+
+        private string Add<T>(string name, string description) where T : DefinitionBase, new() {
+            var item = new T { Id = Guid.NewGuid(), Name = name, Description = description };
+            _definitions.Add(item.Id, item);
+            return item.Id.ToString();
+        }
+
+        private T Find<T>(Guid id) where T : DefinitionBase {
+            DefinitionBase item;
+            return _definitions.TryGetValue(id, out item) ? item as T : null;
+        }
+
+        private bool Update<T>(string id, string name, string description) where T : DefinitionBase {
+            var item = Find<T>(Guid.Parse(id));
+            if (item == null) {
+                return false;
+            }
+            item.Name = name;
+            item.Description = description;
+            return true;
+        }
+
+        private T Delete<T>(string id) where T : DefinitionBase {
+            var item = Find<T>(Guid.Parse(id));
+            if (item != null) {
+                _definitions.Remove(item.Id);
+                _children.RemoveWhere(link => link.Item1 == item.Id || link.Item2 == item.Id);
+                _assignedRoles.Remove(item.Id);
+            }
+            return item;
+        }
+
+        private List<T> All<T>() where T : DefinitionBase {
+            return _definitions.Values.OfType<T>().ToList();
+        }
+
+        private T ByName<T>(string name, Guid? excludedId) where T : DefinitionBase {
+            return All<T>().FirstOrDefault(item => item.Name == name && item.Id != excludedId);
+        }
+
+        public string AddRole(string name, string description) { return Add<Role>(name, description); }
+
+        public string AddTask(string name, string description) { return Add<Task>(name, description); }
+
+        public string AddOperation(string name, string description) { return Add<Operation>(name, description); }
+
+        public bool UpdateRole(string id, string name, string description) { return Update<Role>(id, name, description); }
+
+        public bool UpdateTask(string id, string name, string description) { return Update<Task>(id, name, description); }
+
+        public bool UpdateOperation(string id, string name, string description) { return Update<Operation>(id, name, description); }
+
+        public string DeleteRole(string id) {
+            var role = Delete<Role>(id);
+            return role == null ? null : role.Name;
+        }
+
+        public void DeleteTask(string id) { Delete<Task>(id); }
+
+        public void DeleteOperation(string id) { Delete<Operation>(id); }
+
+        public List<Role> GetRoles(bool assignedOnly) {
+            return All<Role>().Where(role => !assignedOnly || _assignedRoles.Contains(role.Id)).ToList();
+        }
+
+        public List<Task> GetTasks() { return All<Task>(); }
+
+        public List<Operation> GetOperations() { return All<Operation>(); }
+
+        public Role GetRoleByName(string name) { return ByName<Role>(name, null); }
+
+        public Role GetRoleByNameExcludingId(string name, Guid id) { return ByName<Role>(name, id); }
+
+        public Task GetTaskByName(string name) { return ByName<Task>(name, null); }
+
+        public Task GetTaskByNameExcludingId(string name, Guid id) { return ByName<Task>(name, id); }
+
+        public Operation GetOperationByName(string name) { return ByName<Operation>(name, null); }
+
+        public Operation GetOperationByNameExcludingId(string name, Guid id) { return ByName<Operation>(name, id); }
+
+        // Composition
+
+        public void AssignOperations(List<string> operationIds, string taskId) {
+            var parent = Guid.Parse(taskId);
+            if (Find<Task>(parent) == null && Find<Role>(parent) == null) {
+                throw new FaultException("No task or role has the id " + taskId + ".");
+            }
+            foreach (var id in operationIds) {
+                _children.Add(Tuple.Create(parent, Guid.Parse(id)));
+            }
+        }
+
+        public void DeassignOperations(List<string> operationIds, string taskId) {
+            var parent = Guid.Parse(taskId);
+            foreach (var id in operationIds) {
+                _children.Remove(Tuple.Create(parent, Guid.Parse(id)));
+            }
+        }
+
+        private List<DefinitionBase> Children(Guid parent) {
+            return _children.Where(link => link.Item1 == parent).Select(link => Find<DefinitionBase>(link.Item2)).Where(item => item != null).ToList();
+        }
+
+        public List<DefinitionBase> GetTaskDefinition(string taskId) { return Children(Guid.Parse(taskId)); }
+
+        public List<DefinitionBase> GetRoleDefinition(string roleId) { return Children(Guid.Parse(roleId)); }
+
+        public List<DefinitionBase> GetRolesDefinitionIntersect(List<string> roleIds) {
+            var roles = roleIds.Select(Guid.Parse).ToList();
+            return Children(roles[0]).Where(child => roles.All(role => _children.Contains(Tuple.Create(role, child.Id)))).ToList();
+        }
+
+        public bool IsChild(string id) {
+            var child = Guid.Parse(id);
+            return _children.Any(link => link.Item2 == child);
+        }
+
+        // Role assignment
+
+        public void AssignRole(Guid roleId) { _assignedRoles.Add(roleId); }
+
+        public void DeassignRole(Guid roleId) { _assignedRoles.Remove(roleId); }
+
+        // Not yet done by the stand-in
+
+        public void AssignUser(string userId, string roleId) { throw new NotSupportedException(); }
+
+        public void DeassignUser(string userId, string roleId) { throw new NotSupportedException(); }
+
+        public void GrantPermission(string resourceId, string actionId, string roleId) { throw new NotSupportedException(); }
+
+        public void RevokePermission(string resourceId, string actionId, string roleId) { throw new NotSupportedException(); }
+
+        public List<Role> GetUserRoles(User user) { throw new NotSupportedException(); }
+
+        public List<DefinitionBase> GetPermissionsByResourceType(string resourceType) { throw new NotSupportedException(); }
+
+        public List<Role> GetPolicy(string resourceId) { throw new NotSupportedException(); }
+
+        public List<Role_Resource> GetBulkPolicies(string resourceIds) { throw new NotSupportedException(); }
+
+        public void InsertResource(string resource, string resourceType) { throw new NotSupportedException(); }
+
+        public List<User> GetRoleUsers(Guid roleId) { throw new NotSupportedException(); }
+
+        public List<Role_Operation> GetConnectedRolesAndOperations(string resourceID) { throw new NotSupportedException(); }
+
+        public void ClearPermissionsForResource(string resourceID) { throw new NotSupportedException(); }
+
+        public void DeletePermissionForResourceAndOperation(string resourceID, string roleGUID, string actionGUID) { throw new NotSupportedException(); }
+
+        public void DeletePermissionsForResourcesAndOperations(string[] resourceIDs, string[] roleGUIDs, string[] actionGUIDs) { throw new NotSupportedException(); }
+
+        public void InsertPermissionForResourceAndOperation(string resourceID, string roleGUID, string actionGUID) { throw new NotSupportedException(); }
+
+        public void InsertPermissionsForResourcesAndOperations(string[] resourceIDs, string[] roleGUIDs, string[] actionGUIDs) { throw new NotSupportedException(); }
+
+        public void SyncronizeAllSubscribers(List<string> subscriptionIds) { throw new NotSupportedException(); }
+
+        public List<Subscription> GetSubscriptions() { throw new NotSupportedException(); }
+
+        public string GetCurrentDomain() { throw new NotSupportedException(); }
+
+        public List<Role> GetUserDefinedRoles(bool assignedOnly) { throw new NotSupportedException(); }
+
+        public void SetCurrentDomain(string newDomain) { throw new NotSupportedException(); }
+
+        public List<string> GetAvailableDomains() { throw new NotSupportedException(); }
+
+        public List<string> GetAllUserRoles() { throw new NotSupportedException(); }
+
+        public bool GetCallerIsSuperUser() { throw new NotSupportedException(); }
+
+        public string GetUserGroupId(string userRoleName) { throw new NotSupportedException(); }
+
+        public void ChangeUserPassword(string domainname, string username, string oldpassword, string newpassword) { throw new NotSupportedException(); }
+
+        public void RefreshCache() { throw new NotSupportedException(); }
+
+        public List<EntityType> GetEntityTypes() { throw new NotSupportedException(); }
+
+        public List<EntityType> GetActionEntityTypes(string actionId) { throw new NotSupportedException(); }
+
+        public void AddActionEntityType(string entityTypeId, string actionId) { throw new NotSupportedException(); }
+
+        public void DeleteActionEntityType(string entityTypeId, string actionId) { throw new NotSupportedException(); }
+
+        public List<string> GetDomains() { throw new NotSupportedException(); }
+
+        public UserGroup GetUserBySid(string userSid) { throw new NotSupportedException(); }
+
+        public UserGroup GetUserByUserName(string userName) { throw new NotSupportedException(); }
+
+        public List<UserGroup> SearchUsers(string domain, string searchText) { throw new NotSupportedException(); }
+
+        public List<UserGroup> GetUsersForGroups(List<UserGroup> groups) { throw new NotSupportedException(); }
+    }
+}
