@@ -3,6 +3,7 @@
 // directory file.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.ServiceModel;
 using MinoTia.Security.Authorization.PolicyAdministrationPoint;
@@ -14,9 +15,18 @@ namespace PolicyAdministrationStandIn {
         private readonly Dictionary<Guid, DefinitionBase> _definitions = new Dictionary<Guid, DefinitionBase>();
         private readonly HashSet<Tuple<Guid, Guid>> _children = new HashSet<Tuple<Guid, Guid>>();
         private readonly HashSet<Guid> _assignedRoles = new HashSet<Guid>();
+        private readonly List<string> _domains = new List<string>();
+        private readonly List<UserGroup> _accounts = new List<UserGroup>();
+        private readonly Dictionary<string, string> _passwords = new Dictionary<string, string>();
+        private readonly Dictionary<string, string[]> _members = new Dictionary<string, string[]>();
+        private readonly List<string> _superUsers = new List<string>();
+        private readonly List<EntityType> _entityTypes = new List<EntityType>();
+        private List<Subscription> _subscriptions = new List<Subscription>();
+        private string _currentDomain;
 
         public PolicyAdministrationService(string directoryFile) {
             _directoryFile = directoryFile;
+            LoadDirectory();
         }
 
         // Definitions
@@ -144,6 +154,131 @@ namespace PolicyAdministrationStandIn {
 
         public void DeassignRole(Guid roleId) { _assignedRoles.Remove(roleId); }
 
+        // Directory
+
+        private static bool Same(string a, string b) {
+            return string.Equals(a, b, StringComparison.OrdinalIgnoreCase);
+        }
+
+        private void LoadDirectory() {
+            var synchronized = _subscriptions.ToDictionary(subscription => subscription.Id, subscription => subscription.LastSynchronized);
+            _domains.Clear();
+            _accounts.Clear();
+            _passwords.Clear();
+            _members.Clear();
+            _superUsers.Clear();
+            _entityTypes.Clear();
+            _subscriptions = new List<Subscription>();
+            foreach (var line in File.ReadAllLines(_directoryFile)) {
+                var fields = line.Split('#')[0].Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
+                switch (fields.FirstOrDefault()) {
+                    case "domain":
+                        _domains.Add(fields[1]);
+                        break;
+                    case "user":
+                        _accounts.Add(new UserGroup { Domain = fields[1], Name = fields[2], Sid = fields[3] });
+                        _passwords[fields[3]] = fields[4];
+                        break;
+                    case "group":
+                        _accounts.Add(new UserGroup { Domain = fields[1], Name = fields[2], Sid = fields[3], IsGroup = true });
+                        _members[fields[3]] = fields.Length > 4 ? fields[4].Split(',') : new string[0];
+                        break;
+                    case "superuser":
+                        _superUsers.Add(fields[1]);
+                        break;
+                    case "entitytype":
+                        _entityTypes.Add(new EntityType { Id = fields[1], Name = fields[2] });
+                        break;
+                    case "subscription":
+                        DateTime? lastSynchronized;
+                        synchronized.TryGetValue(fields[1], out lastSynchronized);
+                        _subscriptions.Add(new Subscription { Id = fields[1], Name = fields[2], LastSynchronized = lastSynchronized });
+                        break;
+                }
+            }
+            _currentDomain = _domains.FirstOrDefault(domain => Same(domain, _currentDomain)) ?? _domains.FirstOrDefault();
+        }
+
+        private UserGroup Account(string domain, string name) {
+            return _accounts.FirstOrDefault(account => Same(account.Domain, domain) && Same(account.Name, name));
+        }
+
+        private IEnumerable<UserGroup> Members(UserGroup group) {
+            return _members[group.Sid].Select(name => Account(group.Domain, name)).Where(account => account != null);
+        }
+
+        public UserGroup GetUserBySid(string userSid) {
+            return _accounts.FirstOrDefault(account => account.Sid == userSid);
+        }
+
+        public UserGroup GetUserByUserName(string userName) {
+            var parts = userName.Split('\\');
+            return parts.Length > 1 ? Account(parts[0], parts[1]) : Account(_currentDomain, userName);
+        }
+
+        public List<UserGroup> SearchUsers(string domain, string searchText) {
+            domain = string.IsNullOrEmpty(domain) ? _currentDomain : domain;
+            return _accounts.Where(account => Same(account.Domain, domain) && account.Name.IndexOf(searchText, StringComparison.OrdinalIgnoreCase) >= 0).ToList();
+        }
+
+        public List<UserGroup> GetUsersForGroups(List<UserGroup> groups) {
+            return groups.Select(group => GetUserBySid(group.Sid)).Where(group => group != null && group.IsGroup).SelectMany(Members).Distinct().ToList();
+        }
+
+        public List<string> GetAllUserRoles() {
+            return _accounts.Where(account => account.IsGroup).Select(account => account.Name).ToList();
+        }
+
+        public string GetUserGroupId(string userRoleName) {
+            var group = _accounts.FirstOrDefault(account => account.IsGroup && Same(account.Name, userRoleName));
+            return group == null ? null : group.Sid;
+        }
+
+        public void ChangeUserPassword(string domainname, string username, string oldpassword, string newpassword) {
+            var user = Account(domainname, username);
+            if (user == null || user.IsGroup) {
+                throw new FaultException("No user " + domainname + "\\" + username + " is in the directory.");
+            }
+            if (_passwords[user.Sid] != oldpassword) {
+                throw new FaultException("The old password is wrong.");
+            }
+            _passwords[user.Sid] = newpassword;
+        }
+
+        public bool GetCallerIsSuperUser() {
+            return _superUsers.Any(name => Same(name, Environment.UserName));
+        }
+
+        public void RefreshCache() { LoadDirectory(); }
+
+        public List<EntityType> GetEntityTypes() { return _entityTypes.ToList(); }
+
+        // Domains and subscriptions
+
+        public List<string> GetDomains() { return _domains.ToList(); }
+
+        public List<string> GetAvailableDomains() { return _domains.ToList(); }
+
+        public string GetCurrentDomain() { return _currentDomain; }
+
+        public void SetCurrentDomain(string newDomain) {
+            var found = _domains.FirstOrDefault(domain => Same(domain, newDomain));
+            if (found == null) {
+                throw new FaultException("The directory has no domain " + newDomain + ".");
+            }
+            _currentDomain = found;
+        }
+
+        public List<Subscription> GetSubscriptions() { return _subscriptions.ToList(); }
+
+        public void SyncronizeAllSubscribers(List<string> subscriptionIds) {
+            var subscriptions = subscriptionIds.Select(id => _subscriptions.FirstOrDefault(subscription => subscription.Id == id)).ToList();
+            if (subscriptions.Contains(null)) {
+                throw new FaultException("An id names no subscription.");
+            }
+            subscriptions.ForEach(subscription => subscription.LastSynchronized = DateTime.UtcNow);
+        }
+
         // Not yet done by the stand-in
 
         public void AssignUser(string userId, string roleId) { throw new NotSupportedException(); }
@@ -178,29 +313,7 @@ namespace PolicyAdministrationStandIn {
 
         public void InsertPermissionsForResourcesAndOperations(string[] resourceIDs, string[] roleGUIDs, string[] actionGUIDs) { throw new NotSupportedException(); }
 
-        public void SyncronizeAllSubscribers(List<string> subscriptionIds) { throw new NotSupportedException(); }
-
-        public List<Subscription> GetSubscriptions() { throw new NotSupportedException(); }
-
-        public string GetCurrentDomain() { throw new NotSupportedException(); }
-
         public List<Role> GetUserDefinedRoles(bool assignedOnly) { throw new NotSupportedException(); }
-
-        public void SetCurrentDomain(string newDomain) { throw new NotSupportedException(); }
-
-        public List<string> GetAvailableDomains() { throw new NotSupportedException(); }
-
-        public List<string> GetAllUserRoles() { throw new NotSupportedException(); }
-
-        public bool GetCallerIsSuperUser() { throw new NotSupportedException(); }
-
-        public string GetUserGroupId(string userRoleName) { throw new NotSupportedException(); }
-
-        public void ChangeUserPassword(string domainname, string username, string oldpassword, string newpassword) { throw new NotSupportedException(); }
-
-        public void RefreshCache() { throw new NotSupportedException(); }
-
-        public List<EntityType> GetEntityTypes() { throw new NotSupportedException(); }
 
         public List<EntityType> GetActionEntityTypes(string actionId) { throw new NotSupportedException(); }
 
@@ -208,14 +321,5 @@ namespace PolicyAdministrationStandIn {
 
         public void DeleteActionEntityType(string entityTypeId, string actionId) { throw new NotSupportedException(); }
 
-        public List<string> GetDomains() { throw new NotSupportedException(); }
-
-        public UserGroup GetUserBySid(string userSid) { throw new NotSupportedException(); }
-
-        public UserGroup GetUserByUserName(string userName) { throw new NotSupportedException(); }
-
-        public List<UserGroup> SearchUsers(string domain, string searchText) { throw new NotSupportedException(); }
-
-        public List<UserGroup> GetUsersForGroups(List<UserGroup> groups) { throw new NotSupportedException(); }
     }
 }
