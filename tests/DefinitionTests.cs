@@ -6,21 +6,16 @@ using MinoTia.Security.Authorization.PolicyAdministrationPoint;
 using Xunit;
 
 namespace Security.Tests {
-    public class DefinitionTests : IDisposable {
-        private readonly StandIn _standIn = new StandIn();
-        private AdministrativeFunctionsClient Client { get { return _standIn.Client; } }
-
-        public void Dispose() { _standIn.Dispose(); }
-
+    public class DefinitionTests : StandIn {
         [Fact]
         public void ClientReconnectsAfterCloseAndAfterTheServerWasDown() {
             Client.AddRole("Readers", "read");
             Client.Close();
             Assert.Single(Client.GetRoles(false));
 
-            _standIn.Host.Close();
+            Host.Close();
             Assert.Throws<EndpointNotFoundException>(() => Client.GetRoles(false));
-            _standIn.Host = PolicyAdministrationStandIn.Program.Start(StandIn.Address, _standIn.DirectoryFile);
+            Host = PolicyAdministrationStandIn.Program.Start(Address, DirectoryFile);
             Assert.Empty(Client.GetRoles(false));
         }
 

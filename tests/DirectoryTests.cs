@@ -7,12 +7,7 @@ using MinoTia.Security.Authorization.PolicyAdministrationPoint;
 using Xunit;
 
 namespace Security.Tests {
-    public class DirectoryTests : IDisposable {
-        private readonly StandIn _standIn = new StandIn();
-        private AdministrativeFunctionsClient Client { get { return _standIn.Client; } }
-
-        public void Dispose() { _standIn.Dispose(); }
-
+    public class DirectoryTests : StandIn {
         private static IEnumerable<string> Names(IEnumerable<UserGroup> accounts) {
             return accounts.Select(account => account.Name).OrderBy(name => name);
         }
@@ -45,19 +40,19 @@ namespace Security.Tests {
 
         [Fact]
         public void CallerIsSuperUserWhenTheDirectoryNamesIt() {
-            var others = File.ReadAllLines(_standIn.DirectoryFile).Where(line => !line.StartsWith("superuser"));
-            File.WriteAllLines(_standIn.DirectoryFile, others);
+            var others = File.ReadAllLines(DirectoryFile).Where(line => !line.StartsWith("superuser"));
+            File.WriteAllLines(DirectoryFile, others);
             Client.RefreshCache();
             Assert.False(Client.GetCallerIsSuperUser());
 
-            File.AppendAllText(_standIn.DirectoryFile, "superuser " + Environment.UserName + "\n");
+            File.AppendAllText(DirectoryFile, "superuser " + Environment.UserName + "\n");
             Client.RefreshCache();
             Assert.True(Client.GetCallerIsSuperUser());
         }
 
         [Fact]
         public void RefreshCacheReadsTheDirectoryAgain() {
-            File.AppendAllText(_standIn.DirectoryFile, "user LAB frank S-1-5-21-200-1003 frank-secret\n");
+            File.AppendAllText(DirectoryFile, "user LAB frank S-1-5-21-200-1003 frank-secret\n");
             Assert.Null(Client.GetUserByUserName(@"LAB\frank"));
             Client.RefreshCache();
             Assert.Equal("S-1-5-21-200-1003", Client.GetUserByUserName(@"LAB\frank").Sid);

@@ -7,14 +7,14 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Security.Tests {
-    // Hosts the stand-in server in the test, on a directory file of its own, and a client that talks to it.
-    public sealed class StandIn : IDisposable {
+    // Base of the test classes: hosts the stand-in server in the test, on a directory file of its own, and a client that talks to it.
+    public abstract class StandIn : IDisposable {
         public const string Address = "http://localhost:8741/PolicyAdministrationPoint";
         public readonly string DirectoryFile = Path.GetTempFileName();
         public ServiceHost Host;
         public readonly AdministrativeFunctionsClient Client;
 
-        public StandIn() {
+        protected StandIn() {
             File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "directory.txt"), DirectoryFile, true);
             Host = PolicyAdministrationStandIn.Program.Start(Address, DirectoryFile);
             Client = new AdministrativeFunctionsClient("BasicHttpBinding_IAdministrativeFunctions", Address);
