@@ -15,6 +15,10 @@ namespace PolicyAdministrationStandIn {
         private readonly Dictionary<Guid, DefinitionBase> _definitions = new Dictionary<Guid, DefinitionBase>();
         private readonly HashSet<Tuple<Guid, Guid>> _children = new HashSet<Tuple<Guid, Guid>>();
         private readonly HashSet<Guid> _assignedRoles = new HashSet<Guid>();
+        private readonly HashSet<Tuple<string, Guid>> _userRoles = new HashSet<Tuple<string, Guid>>();
+        private readonly HashSet<Tuple<string, Guid, Guid>> _permissions = new HashSet<Tuple<string, Guid, Guid>>();
+        private readonly Dictionary<string, string> _resourceTypes = new Dictionary<string, string>();
+        private readonly HashSet<Tuple<string, Guid>> _actionEntityTypes = new HashSet<Tuple<string, Guid>>();
         private readonly List<string> _domains = new List<string>();
         private readonly List<UserGroup> _accounts = new List<UserGroup>();
         private readonly Dictionary<string, string> _passwords = new Dictionary<string, string>();
@@ -58,6 +62,9 @@ namespace PolicyAdministrationStandIn {
                 _definitions.Remove(item.Id);
                 _children.RemoveWhere(link => link.Item1 == item.Id || link.Item2 == item.Id);
                 _assignedRoles.Remove(item.Id);
+                _userRoles.RemoveWhere(link => link.Item2 == item.Id);
+                _permissions.RemoveWhere(permission => permission.Item2 == item.Id || permission.Item3 == item.Id);
+                _actionEntityTypes.RemoveWhere(link => link.Item2 == item.Id);
             }
             return item;
         }
@@ -279,47 +286,94 @@ namespace PolicyAdministrationStandIn {
             subscriptions.ForEach(subscription => subscription.LastSynchronized = DateTime.UtcNow);
         }
 
-        // Not yet done by the stand-in
+        // Users in roles
 
-        public void AssignUser(string userId, string roleId) { throw new NotSupportedException(); }
+        public void AssignUser(string userId, string roleId) { _userRoles.Add(Tuple.Create(userId, Guid.Parse(roleId))); }
 
-        public void DeassignUser(string userId, string roleId) { throw new NotSupportedException(); }
+        public void DeassignUser(string userId, string roleId) { _userRoles.Remove(Tuple.Create(userId, Guid.Parse(roleId))); }
 
-        public void GrantPermission(string resourceId, string actionId, string roleId) { throw new NotSupportedException(); }
+        public List<Role> GetUserRoles(User user) {
+            var account = GetUserBySid(user.Id);
+            var sids = _accounts.Where(group => group.IsGroup && Members(group).Contains(account)).Select(group => group.Sid).ToList();
+            sids.Add(user.Id);
+            return _userRoles.Where(link => sids.Contains(link.Item1)).Select(link => Find<Role>(link.Item2)).Where(role => role != null).Distinct().ToList();
+        }
 
-        public void RevokePermission(string resourceId, string actionId, string roleId) { throw new NotSupportedException(); }
+        public List<User> GetRoleUsers(Guid roleId) {
+            return _userRoles.Where(link => link.Item2 == roleId).Select(link => new User { Id = link.Item1, Name = GetUserBySid(link.Item1)?.Name }).ToList();
+        }
 
-        public List<Role> GetUserRoles(User user) { throw new NotSupportedException(); }
+        public List<Role> GetUserDefinedRoles(bool assignedOnly) {
+            return GetRoles(assignedOnly).Where(role => _userRoles.Any(link => link.Item2 == role.Id)).ToList();
+        }
 
-        public List<DefinitionBase> GetPermissionsByResourceType(string resourceType) { throw new NotSupportedException(); }
+        // Permissions: (resource, action, role) triples
 
-        public List<Role> GetPolicy(string resourceId) { throw new NotSupportedException(); }
+        private void Permit(bool grant, string resourceId, string actionId, string roleId) {
+            var permission = Tuple.Create(resourceId, Guid.Parse(actionId), Guid.Parse(roleId));
+            if (grant) {
+                _permissions.Add(permission);
+            } else {
+                _permissions.Remove(permission);
+            }
+        }
 
-        public List<Role_Resource> GetBulkPolicies(string resourceIds) { throw new NotSupportedException(); }
+        private void PermitAll(bool grant, string[] resourceIDs, string[] roleGUIDs, string[] actionGUIDs) {
+            if (roleGUIDs.Length != resourceIDs.Length || actionGUIDs.Length != resourceIDs.Length) {
+                throw new FaultException("The resource, role and action arrays differ in length.");
+            }
+            for (int i = 0; i < resourceIDs.Length; i++) {
+                Permit(grant, resourceIDs[i], actionGUIDs[i], roleGUIDs[i]);
+            }
+        }
 
-        public void InsertResource(string resource, string resourceType) { throw new NotSupportedException(); }
+        public void GrantPermission(string resourceId, string actionId, string roleId) { Permit(true, resourceId, actionId, roleId); }
 
-        public List<User> GetRoleUsers(Guid roleId) { throw new NotSupportedException(); }
+        public void RevokePermission(string resourceId, string actionId, string roleId) { Permit(false, resourceId, actionId, roleId); }
 
-        public List<Role_Operation> GetConnectedRolesAndOperations(string resourceID) { throw new NotSupportedException(); }
+        public void InsertPermissionForResourceAndOperation(string resourceID, string roleGUID, string actionGUID) { Permit(true, resourceID, actionGUID, roleGUID); }
 
-        public void ClearPermissionsForResource(string resourceID) { throw new NotSupportedException(); }
+        public void DeletePermissionForResourceAndOperation(string resourceID, string roleGUID, string actionGUID) { Permit(false, resourceID, actionGUID, roleGUID); }
 
-        public void DeletePermissionForResourceAndOperation(string resourceID, string roleGUID, string actionGUID) { throw new NotSupportedException(); }
+        public void InsertPermissionsForResourcesAndOperations(string[] resourceIDs, string[] roleGUIDs, string[] actionGUIDs) { PermitAll(true, resourceIDs, roleGUIDs, actionGUIDs); }
 
-        public void DeletePermissionsForResourcesAndOperations(string[] resourceIDs, string[] roleGUIDs, string[] actionGUIDs) { throw new NotSupportedException(); }
+        public void DeletePermissionsForResourcesAndOperations(string[] resourceIDs, string[] roleGUIDs, string[] actionGUIDs) { PermitAll(false, resourceIDs, roleGUIDs, actionGUIDs); }
 
-        public void InsertPermissionForResourceAndOperation(string resourceID, string roleGUID, string actionGUID) { throw new NotSupportedException(); }
+        public void ClearPermissionsForResource(string resourceID) { _permissions.RemoveWhere(permission => permission.Item1 == resourceID); }
 
-        public void InsertPermissionsForResourcesAndOperations(string[] resourceIDs, string[] roleGUIDs, string[] actionGUIDs) { throw new NotSupportedException(); }
+        private IEnumerable<Tuple<string, Guid, Guid>> PermissionsOn(string resourceId) {
+            return _permissions.Where(permission => permission.Item1 == resourceId);
+        }
 
-        public List<Role> GetUserDefinedRoles(bool assignedOnly) { throw new NotSupportedException(); }
+        public List<Role> GetPolicy(string resourceId) {
+            return PermissionsOn(resourceId).Select(permission => Find<Role>(permission.Item3)).Where(role => role != null).Distinct().ToList();
+        }
 
-        public List<EntityType> GetActionEntityTypes(string actionId) { throw new NotSupportedException(); }
+        public List<Role_Operation> GetConnectedRolesAndOperations(string resourceID) {
+            return PermissionsOn(resourceID).Select(permission => new Role_Operation { Role = Find<Role>(permission.Item3), Operation = Find<Operation>(permission.Item2) }).ToList();
+        }
 
-        public void AddActionEntityType(string entityTypeId, string actionId) { throw new NotSupportedException(); }
+        public List<Role_Resource> GetBulkPolicies(string resourceIds) {
+            return resourceIds.Split(',').SelectMany(id => GetPolicy(id).Select(role => new Role_Resource { ResourceId = id, Role = role })).ToList();
+        }
 
-        public void DeleteActionEntityType(string entityTypeId, string actionId) { throw new NotSupportedException(); }
+        // Resources and entity types
 
+        public void InsertResource(string resource, string resourceType) { _resourceTypes[resource] = resourceType; }
+
+        public List<DefinitionBase> GetPermissionsByResourceType(string resourceType) {
+            string type;
+            return _permissions.Where(permission => _resourceTypes.TryGetValue(permission.Item1, out type) && type == resourceType)
+                .Select(permission => (DefinitionBase)Find<Operation>(permission.Item2)).Where(operation => operation != null).Distinct().ToList();
+        }
+
+        public void AddActionEntityType(string entityTypeId, string actionId) { _actionEntityTypes.Add(Tuple.Create(entityTypeId, Guid.Parse(actionId))); }
+
+        public void DeleteActionEntityType(string entityTypeId, string actionId) { _actionEntityTypes.Remove(Tuple.Create(entityTypeId, Guid.Parse(actionId))); }
+
+        public List<EntityType> GetActionEntityTypes(string actionId) {
+            var action = Guid.Parse(actionId);
+            return _entityTypes.Where(entityType => _actionEntityTypes.Contains(Tuple.Create(entityType.Id, action))).ToList();
+        }
     }
 }
