@@ -25,7 +25,7 @@ namespace PolicyAdministrationStandIn {
         private readonly Dictionary<string, string[]> _members = new Dictionary<string, string[]>();
         private readonly List<string> _superUsers = new List<string>();
         private readonly List<EntityType> _entityTypes = new List<EntityType>();
-        private List<Subscription> _subscriptions = new List<Subscription>();
+        private readonly List<Subscription> _subscriptions = new List<Subscription>();
         private string _currentDomain;
 
         public PolicyAdministrationService(string directoryFile) {
@@ -175,7 +175,7 @@ namespace PolicyAdministrationStandIn {
             _members.Clear();
             _superUsers.Clear();
             _entityTypes.Clear();
-            _subscriptions = new List<Subscription>();
+            _subscriptions.Clear();
             foreach (var line in File.ReadAllLines(_directoryFile)) {
                 var fields = line.Split('#')[0].Split((char[])null, StringSplitOptions.RemoveEmptyEntries);
                 switch (fields.FirstOrDefault()) {
