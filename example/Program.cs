@@ -24,7 +24,7 @@ namespace Example {
                 }
                 Console.WriteLine("Roles of " + alice.Domain + "\\" + alice.Name + ":");
                 foreach (var role in client.GetUserRoles(new User { Id = alice.Sid, Name = alice.Name })) {
-                    Console.WriteLine("  " + role.Name + " (" + string.Join(", ", client.GetRoleDefinition(role.Id.ToString()).ConvertAll(item => item.Name)) + ")");
+                    Console.WriteLine("  " + role.Name);
                 }
             }
         }

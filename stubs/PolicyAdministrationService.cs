@@ -168,7 +168,6 @@ namespace PolicyAdministrationStandIn {
         }
 
         private void LoadDirectory() {
-            var synchronized = _subscriptions.ToDictionary(subscription => subscription.Id, subscription => subscription.LastSynchronized);
             _domains.Clear();
             _accounts.Clear();
             _passwords.Clear();
@@ -197,9 +196,7 @@ namespace PolicyAdministrationStandIn {
                         _entityTypes.Add(new EntityType { Id = fields[1], Name = fields[2] });
                         break;
                     case "subscription":
-                        DateTime? lastSynchronized;
-                        synchronized.TryGetValue(fields[1], out lastSynchronized);
-                        _subscriptions.Add(new Subscription { Id = fields[1], Name = fields[2], LastSynchronized = lastSynchronized });
+                        _subscriptions.Add(new Subscription { Id = fields[1], Name = fields[2] });
                         break;
                 }
             }
