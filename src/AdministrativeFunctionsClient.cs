@@ -1181,7 +1181,25 @@ namespace MinoTia.Security.Authorization.PolicyAdministrationPoint {
         }
 
         public System.Collections.Generic.List<Role> GetUserDefinedRoles(System.Boolean assignedOnly) {
-            return this.Channel.GetUserDefinedRoles(assignedOnly);
+            if ((CheckProxyInstance() == false))
+            {
+                InitProxyInstance();
+            }
+
+            try
+            {
+                return this._instance.Channel.GetUserDefinedRoles(assignedOnly);
+            }
+            catch (System.Exception e)
+            {
+                if ((CheckThrownException(e) == false))
+                {
+                    throw;
+                }
+
+                InitProxyInstance();
+                return this._instance.Channel.GetUserDefinedRoles(assignedOnly);
+            }
         }
 
         public void SetCurrentDomain(System.String newDomain) {
@@ -1317,7 +1335,25 @@ namespace MinoTia.Security.Authorization.PolicyAdministrationPoint {
         }
 
         public void RefreshCache() {
-            this.Channel.RefreshCache();
+            if ((CheckProxyInstance() == false))
+            {
+                InitProxyInstance();
+            }
+
+            try
+            {
+                this._instance.Channel.RefreshCache();
+            }
+            catch (System.Exception e)
+            {
+                if ((CheckThrownException(e) == false))
+                {
+                    throw;
+                }
+
+                InitProxyInstance();
+                this._instance.Channel.RefreshCache();
+            }
         }
 
         public System.Collections.Generic.List<EntityType> GetEntityTypes() {

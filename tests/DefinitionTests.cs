@@ -12,6 +12,8 @@ namespace Security.Tests {
             Client.AddRole("Readers", "read");
             Client.Close();
             Assert.Single(Client.GetRoles(false));
+            Assert.Empty(Client.GetUserDefinedRoles(false));
+            Client.RefreshCache();
 
             Host.Close();
             Assert.Throws<EndpointNotFoundException>(() => Client.GetRoles(false));
